@@ -1,0 +1,345 @@
+using System;
+using System.IO;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Constants = Microsoft.VisualBasic.Constants;
+
+namespace WebUpdateM
+{
+    internal static partial class mdlCommon
+    {
+        /// <summary>
+        /// Loads every setting for the subject named by strctMySubject.sSubjectNameEN into
+        /// strctMySubject and the pb_ globals. Install, folder, proxy and licence values come from
+        /// HKEY_LOCAL_MACHINE and are shared by all users. Preferences come from HKEY_CURRENT_USER
+        /// and are per user. sSubjectNameEN must be set before this runs, since every subject key
+        /// path is built from it.
+        /// </summary>
+        private static void ReadRegistry()
+        {
+            // Any exception not caught inside stops the reads at that point and goes to the
+            // message box at the end. Fields after the failing read keep whatever values they held
+            // before this call.
+            try
+            {
+                // ﾌﾟﾛｷｼ設定情報
+                string sYeUse = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017", "UseProxy", ""));
+                // An empty value gives false. Otherwise only a case-insensitive "true" gives true,
+                // so "1" or "yes" read as false. Interaction.IIf evaluates both branches before
+                // choosing, so ToLower runs even when the value is empty.
+                pb_bUseProxy = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                // These HKEY_LOCAL_MACHINE reads pass the GetValue result straight to
+                // Conversions.ToString, without the "" concatenation that the HKEY_CURRENT_USER
+                // reads below use.
+                pb_sProxyURL = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017", "ProxyURL", ""));
+                // The "80" default applies only when the value is absent. A stored empty string
+                // stays empty.
+                pb_sProxyPort = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017", "ProxyPort", "80"));
+
+                // 科目インストール情報
+                strctMySubject.sInitInstallDir = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""));
+                strctMySubject.sDatabaseDir = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DatabaseDir", ""));
+                strctMySubject.sInitTempDir = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TempDir", ""));
+                // This is the first character of the temp path, for example "D" from "D:\Temp". It
+                // is empty when TempDir is empty.
+                strctMySubject.sInitTempDrive = Strings.Left(strctMySubject.sInitTempDir, 1);
+
+                string sStringBuffer;
+                // There are 18 slots, indexed 0 to 17. Slot n holds DataDirNN and goes with
+                // pb_bRefNone20NN, so both the array size and the flag list must change together
+                // with the key names.
+                strctMySubject.sDataDir = new string[18];
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                strctMySubject.sDataDir[0] = sStringBuffer;
+                // A blank entry means no folder is configured and does not raise the flag. Only a
+                // configured path that no longer exists sets it. This method sets these flags to
+                // true and never back to false, so a flag set earlier stays set.
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2000 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                strctMySubject.sDataDir[1] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2001 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                strctMySubject.sDataDir[2] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2002 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                strctMySubject.sDataDir[3] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2003 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                strctMySubject.sDataDir[4] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2004 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                strctMySubject.sDataDir[5] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2005 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
+                strctMySubject.sDataDir[6] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2006 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
+                strctMySubject.sDataDir[7] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2007 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
+                strctMySubject.sDataDir[8] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2008 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
+                strctMySubject.sDataDir[9] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2009 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
+                strctMySubject.sDataDir[10] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2010 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
+                strctMySubject.sDataDir[11] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2011 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir12", ""));
+                strctMySubject.sDataDir[12] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2012 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir13", ""));
+                strctMySubject.sDataDir[13] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2013 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir14", ""));
+                strctMySubject.sDataDir[14] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2014 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir15", ""));
+                strctMySubject.sDataDir[15] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2015 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir16", ""));
+                strctMySubject.sDataDir[16] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2016 = true;
+                }
+
+                sStringBuffer = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DataDir17", ""));
+                strctMySubject.sDataDir[17] = sStringBuffer;
+                if (Operators.CompareString("", sStringBuffer, false) != 0 && !Directory.Exists(sStringBuffer))
+                {
+                    pb_bRefNone2017 = true;
+                }
+
+                strctMySubject.sSourceDir = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "SourceDir", ""));
+
+                // ｾｯﾂｨ
+                strctMySubject.sDefTemplate = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DefaultTemplate", "")));
+                // Concatenating with "" turns a missing value into "" before conversion. Every
+                // HKEY_CURRENT_USER read below relies on this so that the empty checks work.
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "IndexSelect", "")));
+                // An empty or missing IndexSelect falls back to "Normal". Any non-empty text is
+                // kept as stored, with no check.
+                strctMySubject.sZenbunKensakuPreView = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), sYeUse, "Normal"));
+                // InstallFlag is stored as raw text, with no default and no parsing.
+                strctMySubject.sInstallFlag = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "InstallFlag", "")));
+
+                // Select00 to Select17 map to b2000 to b2017 using the same rule as UseProxy.
+                // Empty gives false, and only a case-insensitive "true" gives true.
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select00", "")));
+                strctMySubject.b2000 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select01", "")));
+                strctMySubject.b2001 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select02", "")));
+                strctMySubject.b2002 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select03", "")));
+                strctMySubject.b2003 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select04", "")));
+                strctMySubject.b2004 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select05", "")));
+                strctMySubject.b2005 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select06", "")));
+                strctMySubject.b2006 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select07", "")));
+                strctMySubject.b2007 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select08", "")));
+                strctMySubject.b2008 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select09", "")));
+                strctMySubject.b2009 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select10", "")));
+                strctMySubject.b2010 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select11", "")));
+                strctMySubject.b2011 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select12", "")));
+                strctMySubject.b2012 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select13", "")));
+                strctMySubject.b2013 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select14", "")));
+                strctMySubject.b2014 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select15", "")));
+                strctMySubject.b2015 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select16", "")));
+                strctMySubject.b2016 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select17", "")));
+                strctMySubject.b2017 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestMakeOption", "")));
+                // Empty falls back to "Auto". Other text is kept unchecked.
+                strctMySubject.sTestMakeOption = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), sYeUse, "Auto"));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestMakeRecord", "")));
+                // Empty falls back to "yes". Note that this is lower case, unlike the "Auto" and
+                // "Normal" defaults.
+                strctMySubject.sTestMakeHistory = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), sYeUse, "yes"));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestMondaiOrder", "")));
+                // Conversion.Val reads only the leading number, so "3abc" gives 3 and text with no
+                // number gives 0. ToInteger then rounds the double to even, so "2.5" gives 2 and
+                // "3.5" gives 4.
+                strctMySubject.iTestMakeOrder = Conversions.ToInteger(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Conversion.Val(sYeUse), 0));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestOutputInfo", "")));
+                // The default is an eight-character string of 0 and 1 digits. Stored text replaces
+                // it as is, with no length check.
+                strctMySubject.sTestOutPutInfo = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), sYeUse, "11100000"));
+                strctMySubject.sInitWpApp = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WpApp", "")));
+
+                // WEBｱｯﾌﾟﾃﾞｰﾄ設定情報
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WebUpdateMode", "")));
+                // Empty defaults to 1, unlike TestMondaiOrder, which defaults to 0. Non-empty text
+                // is parsed with Val, so non-numeric text gives 0, not 1.
+                strctMySubject.iUpdateMode = Conversions.ToInteger(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Conversion.Val(sYeUse), 1));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WebUpdateFile", "")));
+                // The default is an eight-character string of 0 and 1 digits. It is kept as stored
+                // when not empty.
+                strctMySubject.sUpdateFile = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), sYeUse, "10011111"));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WebUpdateYear", "")));
+                // The result is 13 characters when the stored value has 13 or fewer. Shorter
+                // values are left-padded with '0', so "101" becomes "0000000000101" and an empty
+                // value becomes thirteen zeros. PadLeft leaves a longer value unchanged, so a
+                // value over 13 characters passes through unchanged.
+                strctMySubject.sUpdateYear = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0) && sYeUse.Length == 13, sYeUse, sYeUse.PadLeft(13, '0')));
+
+
+                // 情報
+                strctMySubject.sCompanyName = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + "\\INFO", "COMPANYNAME", ""));
+                strctMySubject.sProductName = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + "\\INFO", "ProductName", ""));
+                strctMySubject.sProductVersion = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + "\\INFO", "ProductVersion", ""));
+                strctMySubject.sUserName = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + "\\INFO", "USERNAME", ""));
+                strctMySubject.sRegKey = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + "\\INFO", "REGKEY", ""));
+                strctMySubject.sSerialKey = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + "\\INFO", "SerialNum", ""));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "UserLevel", "")));
+                // Empty defaults to "normal", in lower case.
+                strctMySubject.sUserLevel = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), sYeUse, "normal"));
+                // INSTDATE is read as text and converted below. It is not read with the ""
+                // concatenation, so an absent value reaches ToDate directly.
+                sYeUse = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + "\\INFO", "INSTDATE", ""));
+                try
+                {
+                    // ToDate throws on empty or unparseable text. That throw is what sends control
+                    // to the catch block below. A value that does parse is used as is.
+                    strctMySubject.dtInstallDate = Conversions.ToDate(sYeUse);
+                }
+                catch (Exception ex)
+                {
+                    // SetProjectError and ClearProjectError keep the Visual Basic Err object in
+                    // step with this handled exception. This way it does not leak into the outer
+                    // handler's Err().Number.
+                    ProjectData.SetProjectError(ex);
+                    // When no usable date exists, the current time becomes the install date. It is
+                    // then written back so that later runs find a value here.
+                    strctMySubject.dtInstallDate = DateAndTime.Now;
+                    // The first and last SetRegValueUAC calls are identical and bracket the write.
+                    // Only the third call's return value is checked.
+                    SetRegValueUAC(true, true, "", "", "");
+                    // The date is written in FORMAT_DATETIME text to INSTDATE in the INFO subkey.
+                    SetRegValueUAC(false, true, "INFO", "INSTDATE", Strings.Format(strctMySubject.dtInstallDate, FORMAT_DATETIME));
+                    // A false result here means the settings could not be saved. The user is told,
+                    // but dtInstallDate still holds the current time for this run.
+                    if (!SetRegValueUAC(false, true, "", "", ""))
+                    {
+                        Interaction.MsgBox("設定内容を保存できませんでした", Constants.vbExclamation, MSGTTL_ERR);
+                    }
+
+                    // This call runs whether or not the save succeeded, which closes the bracket
+                    // opened above.
+                    SetRegValueUAC(true, true, "", "", "");
+                    ProjectData.ClearProjectError();
+                }
+
+                // その他情報
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "EnableRegDialog", "")));
+                // Unlike the year selections, an empty or missing value here defaults to true. A
+                // non-empty value still needs a case-insensitive "true" to stay enabled.
+                strctMySubject.bEnableRegDialog = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, true));
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "EnableNendoDialog", "")));
+                // Same rule as EnableRegDialog: empty gives true, otherwise only "true" in any
+                // case gives true.
+                strctMySubject.bEnableNendoDialog = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, true));
+                // The GetValue default is "1", so a missing value turns the dialog on. Only the
+                // exact text "1" counts as true, so "true" or " 1" give false.
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "ShowDialogDocOpened", "1")));
+                strctMySubject.bShowDialogDocOpened = "1" == sYeUse;
+                // Same rule as ShowDialogDocOpened: missing gives true, and only the exact "1"
+                // gives true.
+                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "ShowDialogTrayClear", "1")));
+                strctMySubject.bShowDialogTrayClear = "1" == sYeUse;
+            }
+            catch (Exception ex3)
+            {
+                // This catches any failure not handled above, such as a registry access error or a
+                // failed conversion. It reports the failure instead of passing it to the caller,
+                // so the caller cannot tell that the load stopped partway.
+                ProjectData.SetProjectError(ex3);
+                // The message shows the Visual Basic error number and description taken from Err,
+                // which SetProjectError has just filled from this exception.
+                Interaction.MsgBox("(ReadRegistry)エラー：" + Conversions.ToString(Information.Err().Number) + "\r\n" + Information.Err().Description, MsgBoxStyle.OkOnly);
+                ProjectData.ClearProjectError();
+            }
+        }
+    }
+}
