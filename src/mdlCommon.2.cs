@@ -2,13 +2,12 @@ using System;
 using System.Windows.Forms;
 
 using System.Data;
-using DataGridExLib;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace WebUpdateM
 {
-    internal sealed partial class mdlCommon
+    internal static partial class mdlCommon
     {
 
         //===============================================================================

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Security.Principal;
+using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Constants = Microsoft.VisualBasic.Constants;
@@ -8,6 +10,116 @@ namespace WebUpdateM
 {
     internal static partial class mdlCommon
     {
+        public const string PROJECT_NAME = "WebUpdateM ";
+        public const string MSGTTL_ERR = "エラー";
+        // Strings.Format writes INSTDATE in this pattern and Conversions.ToDate reads it back.
+        public const string FORMAT_DATETIME = "yyyy/MM/dd HH:mm:ss";
+
+        // ｵﾌﾟｼｮﾝ画面の年度ﾁｪｯｸﾎﾞｯｸｽ
+        public struct SET_OPTION
+        {
+            public CheckBox chk2000;
+            public CheckBox chk2001;
+            public CheckBox chk2002;
+            public CheckBox chk2003;
+            public CheckBox chk2004;
+            public CheckBox chk2005;
+            public CheckBox chk2006;
+            public CheckBox chk2007;
+            public CheckBox chk2008;
+            public CheckBox chk2009;
+            public CheckBox chk2010;
+            public CheckBox chk2011;
+            public CheckBox chk2012;
+            public CheckBox chk2013;
+            public CheckBox chk2014;
+            public CheckBox chk2015;
+            public CheckBox chk2016;
+            public CheckBox chk2017;
+        }
+
+        // 科目情報
+        public struct SUBJECT_INFO
+        {
+            public string sSubjectNameEN;
+            public string sSubjectNameJP;
+            public string sInitInstallDir;
+            public string sDatabaseDir;
+            public string sInitTempDir;
+            public string sInitTempDrive;
+            public string sSourceDir;
+            public string sDefTemplate;
+            public string sZenbunKensakuPreView;
+            public string sInstallFlag;
+            public string sTestMakeOption;
+            public string sTestMakeHistory;
+            public string sTestOutPutInfo;
+            public string sInitWpApp;
+            public string sUpdateFile;
+            public string sUpdateYear;
+            public string sCompanyName;
+            public string sProductName;
+            public string sProductVersion;
+            public string sUserName;
+            public string sRegKey;
+            public string sSerialKey;
+            public string sUserLevel;
+            public string sUserLevelWindows;
+            public string[] sDataDir;
+            public bool b2000;
+            public bool b2001;
+            public bool b2002;
+            public bool b2003;
+            public bool b2004;
+            public bool b2005;
+            public bool b2006;
+            public bool b2007;
+            public bool b2008;
+            public bool b2009;
+            public bool b2010;
+            public bool b2011;
+            public bool b2012;
+            public bool b2013;
+            public bool b2014;
+            public bool b2015;
+            public bool b2016;
+            public bool b2017;
+            public bool bEnableRegDialog;
+            public bool bEnableNendoDialog;
+            public bool bShowDialogDocOpened;
+            public bool bShowDialogTrayClear;
+            public int iTestMakeOrder;
+            public int iUpdateMode;
+            public DateTime dtInstallDate;
+        }
+
+        public static SUBJECT_INFO strctMySubject;
+
+        public static bool pb_bUseProxy;
+        public static string pb_sProxyURL;
+        public static string pb_sProxyPort;
+        public static bool pb_bRefNone2000;
+        public static bool pb_bRefNone2001;
+        public static bool pb_bRefNone2002;
+        public static bool pb_bRefNone2003;
+        public static bool pb_bRefNone2004;
+        public static bool pb_bRefNone2005;
+        public static bool pb_bRefNone2006;
+        public static bool pb_bRefNone2007;
+        public static bool pb_bRefNone2008;
+        public static bool pb_bRefNone2009;
+        public static bool pb_bRefNone2010;
+        public static bool pb_bRefNone2011;
+        public static bool pb_bRefNone2012;
+        public static bool pb_bRefNone2013;
+        public static bool pb_bRefNone2014;
+        public static bool pb_bRefNone2015;
+        public static bool pb_bRefNone2016;
+        public static bool pb_bRefNone2017;
+
+        // SetRegValueUAC が保存を待つ値：キー、値の名前、値
+        private static System.Collections.Generic.List<string[]> lstRegValueUAC = new System.Collections.Generic.List<string[]>();
+
         /// <summary>
         /// Loads every setting for the subject named by strctMySubject.sSubjectNameEN into
         /// strctMySubject and the pb_ globals. Install, folder, proxy and licence values come from
@@ -340,6 +452,94 @@ namespace WebUpdateM
                 Interaction.MsgBox("(ReadRegistry)エラー：" + Conversions.ToString(Information.Err().Number) + "\r\n" + Information.Err().Description, MsgBoxStyle.OkOnly);
                 ProjectData.ClearProjectError();
             }
+        }
+
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            if (args.Length > 0)
+            {
+                strctMySubject.sSubjectNameEN = args[0];
+            }
+            if (args.Length > 1)
+            {
+                strctMySubject.sSubjectNameJP = args[1];
+            }
+            strctMySubject.sUserLevelWindows = Conversions.ToString(Interaction.IIf(new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator), "admin", "user"));
+            ReadRegistry();
+
+            // ｵﾌﾟｼｮﾝ画面
+            Form frmOption = new Form();
+            frmOption.Text = PROJECT_NAME + strctMySubject.sSubjectNameJP;
+            frmOption.Width = 460;
+            frmOption.Height = 150;
+            SET_OPTION typOption = new SET_OPTION();
+            typOption.chk2000 = NewYearCheckBox(frmOption, 2000, strctMySubject.b2000);
+            typOption.chk2001 = NewYearCheckBox(frmOption, 2001, strctMySubject.b2001);
+            typOption.chk2002 = NewYearCheckBox(frmOption, 2002, strctMySubject.b2002);
+            typOption.chk2003 = NewYearCheckBox(frmOption, 2003, strctMySubject.b2003);
+            typOption.chk2004 = NewYearCheckBox(frmOption, 2004, strctMySubject.b2004);
+            typOption.chk2005 = NewYearCheckBox(frmOption, 2005, strctMySubject.b2005);
+            typOption.chk2006 = NewYearCheckBox(frmOption, 2006, strctMySubject.b2006);
+            typOption.chk2007 = NewYearCheckBox(frmOption, 2007, strctMySubject.b2007);
+            typOption.chk2008 = NewYearCheckBox(frmOption, 2008, strctMySubject.b2008);
+            typOption.chk2009 = NewYearCheckBox(frmOption, 2009, strctMySubject.b2009);
+            typOption.chk2010 = NewYearCheckBox(frmOption, 2010, strctMySubject.b2010);
+            typOption.chk2011 = NewYearCheckBox(frmOption, 2011, strctMySubject.b2011);
+            typOption.chk2012 = NewYearCheckBox(frmOption, 2012, strctMySubject.b2012);
+            typOption.chk2013 = NewYearCheckBox(frmOption, 2013, strctMySubject.b2013);
+            typOption.chk2014 = NewYearCheckBox(frmOption, 2014, strctMySubject.b2014);
+            typOption.chk2015 = NewYearCheckBox(frmOption, 2015, strctMySubject.b2015);
+            typOption.chk2016 = NewYearCheckBox(frmOption, 2016, strctMySubject.b2016);
+            typOption.chk2017 = NewYearCheckBox(frmOption, 2017, strctMySubject.b2017);
+            frmOption.Shown += (sender, e) => GetOldXamDataDir(ref typOption);
+            Application.Run(frmOption);
+        }
+
+        private static CheckBox NewYearCheckBox(Form frmOption, int iYear, bool bChecked)
+        {
+            CheckBox chkYear = new CheckBox();
+            chkYear.Text = Conversions.ToString(iYear);
+            chkYear.Checked = bChecked;
+            chkYear.SetBounds(10 + (iYear - 2000) % 6 * 70, 10 + (iYear - 2000) / 6 * 30, 65, 25);
+            frmOption.Controls.Add(chkYear);
+            return chkYear;
+        }
+
+        // (true, -, ...) clears the values waiting to be saved. (false, -, sub, name, value) adds
+        // one under the subject's key of the current edition. (false, -, "", "", "") writes them
+        // all and tells whether every write went through. Every caller passes true for the
+        // second argument, the HKEY_LOCAL_MACHINE key.
+        public static bool SetRegValueUAC(bool bClear, bool bLocalMachine, string sSubKey, string sValueName, string sValue)
+        {
+            if (bClear)
+            {
+                lstRegValueUAC.Clear();
+                return true;
+            }
+            if (Operators.CompareString(sValueName, "", false) != 0)
+            {
+                lstRegValueUAC.Add(new string[] { "HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + Conversions.ToString(Interaction.IIf(Operators.CompareString(sSubKey, "", false) == 0, "", "\\" + sSubKey)), sValueName, sValue });
+                return true;
+            }
+            try
+            {
+                foreach (string[] sRegValue in lstRegValueUAC)
+                {
+                    WebUpdateM.My.MyProject.Computer.Registry.SetValue(sRegValue[0], sRegValue[1], sRegValue[2]);
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        // 問題データフォルダの存在確認
+        public static bool IsExistDataDir(ref Int64 ll, ref string sDataDir)
+        {
+            return Directory.Exists(sDataDir);
         }
     }
 }
