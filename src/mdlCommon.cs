@@ -135,7 +135,7 @@ namespace WebUpdateM
             try
             {
                 // ﾌﾟﾛｷｼ設定情報
-                string sYeUse = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017", "UseProxy", ""));
+                string sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017", "UseProxy", "")));
                 // An empty value gives false. Otherwise only a case-insensitive "true" gives true,
                 // so "1" or "yes" read as false. Interaction.IIf evaluates both branches before
                 // choosing, so ToLower runs even when the value is empty.
