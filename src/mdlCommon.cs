@@ -135,11 +135,11 @@ namespace WebUpdateM
             try
             {
                 // ﾌﾟﾛｷｼ設定情報
-                string sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017", "UseProxy", "")));
+                string sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017", "UseProxy", "")));
                 // An empty value gives false. Otherwise only a case-insensitive "true" gives true,
                 // so "1" or "yes" read as false. Interaction.IIf evaluates both branches before
                 // choosing, so ToLower runs even when the value is empty.
-                pb_bUseProxy = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                pb_bUseProxy = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
                 // These HKEY_LOCAL_MACHINE reads pass the GetValue result straight to
                 // Conversions.ToString, without the "" concatenation that the HKEY_CURRENT_USER
                 // reads below use.
@@ -296,85 +296,85 @@ namespace WebUpdateM
                 strctMySubject.sDefTemplate = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "DefaultTemplate", "")));
                 // Concatenating with "" turns a missing value into "" before conversion. Every
                 // HKEY_CURRENT_USER read below relies on this so that the empty checks work.
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "IndexSelect", "")));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "IndexSelect", "")));
                 // An empty or missing IndexSelect falls back to "Normal". Any non-empty text is
                 // kept as stored, with no check.
-                strctMySubject.sZenbunKensakuPreView = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), sYeUse, "Normal"));
+                strctMySubject.sZenbunKensakuPreView = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), sGetValue, "Normal"));
                 // InstallFlag is stored as raw text, with no default and no parsing.
                 strctMySubject.sInstallFlag = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "InstallFlag", "")));
 
                 // Select00 to Select17 map to b2000 to b2017 using the same rule as UseProxy.
                 // Empty gives false, and only a case-insensitive "true" gives true.
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select00", "")));
-                strctMySubject.b2000 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select01", "")));
-                strctMySubject.b2001 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select02", "")));
-                strctMySubject.b2002 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select03", "")));
-                strctMySubject.b2003 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select04", "")));
-                strctMySubject.b2004 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select05", "")));
-                strctMySubject.b2005 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select06", "")));
-                strctMySubject.b2006 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select07", "")));
-                strctMySubject.b2007 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select08", "")));
-                strctMySubject.b2008 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select09", "")));
-                strctMySubject.b2009 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select10", "")));
-                strctMySubject.b2010 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select11", "")));
-                strctMySubject.b2011 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select12", "")));
-                strctMySubject.b2012 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select13", "")));
-                strctMySubject.b2013 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select14", "")));
-                strctMySubject.b2014 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select15", "")));
-                strctMySubject.b2015 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select16", "")));
-                strctMySubject.b2016 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select17", "")));
-                strctMySubject.b2017 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select00", "")));
+                strctMySubject.b2000 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select01", "")));
+                strctMySubject.b2001 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select02", "")));
+                strctMySubject.b2002 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select03", "")));
+                strctMySubject.b2003 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select04", "")));
+                strctMySubject.b2004 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select05", "")));
+                strctMySubject.b2005 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select06", "")));
+                strctMySubject.b2006 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select07", "")));
+                strctMySubject.b2007 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select08", "")));
+                strctMySubject.b2008 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select09", "")));
+                strctMySubject.b2009 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select10", "")));
+                strctMySubject.b2010 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select11", "")));
+                strctMySubject.b2011 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select12", "")));
+                strctMySubject.b2012 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select13", "")));
+                strctMySubject.b2013 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select14", "")));
+                strctMySubject.b2014 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select15", "")));
+                strctMySubject.b2015 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select16", "")));
+                strctMySubject.b2016 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "Select17", "")));
+                strctMySubject.b2017 = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, false));
 
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestMakeOption", "")));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestMakeOption", "")));
                 // Empty falls back to "Auto". Other text is kept unchecked.
-                strctMySubject.sTestMakeOption = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), sYeUse, "Auto"));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestMakeRecord", "")));
+                strctMySubject.sTestMakeOption = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), sGetValue, "Auto"));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestMakeRecord", "")));
                 // Empty falls back to "yes". Note that this is lower case, unlike the "Auto" and
                 // "Normal" defaults.
-                strctMySubject.sTestMakeHistory = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), sYeUse, "yes"));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestMondaiOrder", "")));
+                strctMySubject.sTestMakeHistory = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), sGetValue, "yes"));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestMondaiOrder", "")));
                 // Conversion.Val reads only the leading number, so "3abc" gives 3 and text with no
                 // number gives 0. ToInteger then rounds the double to even, so "2.5" gives 2 and
                 // "3.5" gives 4.
-                strctMySubject.iTestMakeOrder = Conversions.ToInteger(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Conversion.Val(sYeUse), 0));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestOutputInfo", "")));
+                strctMySubject.iTestMakeOrder = Conversions.ToInteger(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Conversion.Val(sGetValue), 0));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestOutputInfo", "")));
                 // The default is an eight-character string of 0 and 1 digits. Stored text replaces
                 // it as is, with no length check.
-                strctMySubject.sTestOutPutInfo = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), sYeUse, "11100000"));
+                strctMySubject.sTestOutPutInfo = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), sGetValue, "11100000"));
                 strctMySubject.sInitWpApp = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WpApp", "")));
 
                 // WEBｱｯﾌﾟﾃﾞｰﾄ設定情報
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WebUpdateMode", "")));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WebUpdateMode", "")));
                 // Empty defaults to 1, unlike TestMondaiOrder, which defaults to 0. Non-empty text
                 // is parsed with Val, so non-numeric text gives 0, not 1.
-                strctMySubject.iUpdateMode = Conversions.ToInteger(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Conversion.Val(sYeUse), 1));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WebUpdateFile", "")));
+                strctMySubject.iUpdateMode = Conversions.ToInteger(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Conversion.Val(sGetValue), 1));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WebUpdateFile", "")));
                 // The default is an eight-character string of 0 and 1 digits. It is kept as stored
                 // when not empty.
-                strctMySubject.sUpdateFile = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), sYeUse, "10011111"));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WebUpdateYear", "")));
+                strctMySubject.sUpdateFile = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), sGetValue, "10011111"));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WebUpdateYear", "")));
                 // The result is 13 characters when the stored value has 13 or fewer. Shorter
                 // values are left-padded with '0', so "101" becomes "0000000000101" and an empty
                 // value becomes thirteen zeros. PadLeft leaves a longer value unchanged, so a
                 // value over 13 characters passes through unchanged.
-                strctMySubject.sUpdateYear = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0) && sYeUse.Length == 13, sYeUse, sYeUse.PadLeft(13, '0')));
+                strctMySubject.sUpdateYear = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0) && sGetValue.Length == 13, sGetValue, sGetValue.PadLeft(13, '0')));
 
 
                 // 情報
@@ -384,17 +384,17 @@ namespace WebUpdateM
                 strctMySubject.sUserName = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + "\\INFO", "USERNAME", ""));
                 strctMySubject.sRegKey = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + "\\INFO", "REGKEY", ""));
                 strctMySubject.sSerialKey = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + "\\INFO", "SerialNum", ""));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "UserLevel", "")));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "UserLevel", "")));
                 // Empty defaults to "normal", in lower case.
-                strctMySubject.sUserLevel = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), sYeUse, "normal"));
+                strctMySubject.sUserLevel = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), sGetValue, "normal"));
                 // INSTDATE is read as text and converted below. It is not read with the ""
                 // concatenation, so an absent value reaches ToDate directly.
-                sYeUse = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + "\\INFO", "INSTDATE", ""));
+                sGetValue = Conversions.ToString(WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN + "\\INFO", "INSTDATE", ""));
                 try
                 {
                     // ToDate throws on empty or unparseable text. That throw is what sends control
                     // to the catch block below. A value that does parse is used as is.
-                    strctMySubject.dtInstallDate = Conversions.ToDate(sYeUse);
+                    strctMySubject.dtInstallDate = Conversions.ToDate(sGetValue);
                 }
                 catch (Exception ex)
                 {
@@ -424,29 +424,29 @@ namespace WebUpdateM
                 }
 
                 // その他情報
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "EnableRegDialog", "")));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "EnableRegDialog", "")));
                 // Unlike the year selections, an empty or missing value here defaults to true. A
                 // non-empty value still needs a case-insensitive "true" to stay enabled.
-                strctMySubject.bEnableRegDialog = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, true));
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "EnableNendoDialog", "")));
+                strctMySubject.bEnableRegDialog = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, true));
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "EnableNendoDialog", "")));
                 // Same rule as EnableRegDialog: empty gives true, otherwise only "true" in any
                 // case gives true.
-                strctMySubject.bEnableNendoDialog = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sYeUse, "", false) == 0), Operators.CompareString("true", sYeUse.ToLower(), false) == 0, true));
+                strctMySubject.bEnableNendoDialog = Conversions.ToBoolean(Interaction.IIf(!(Operators.CompareString(sGetValue, "", false) == 0), Operators.CompareString("true", sGetValue.ToLower(), false) == 0, true));
                 // The GetValue default is "1", so a missing value turns the dialog on. Only the
                 // exact text "1" counts as true, so "true" or " 1" give false.
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "ShowDialogDocOpened", "1")));
-                strctMySubject.bShowDialogDocOpened = "1" == sYeUse;
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "ShowDialogDocOpened", "1")));
+                strctMySubject.bShowDialogDocOpened = "1" == sGetValue;
                 // Same rule as ShowDialogDocOpened: missing gives true, and only the exact "1"
                 // gives true.
-                sYeUse = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "ShowDialogTrayClear", "1")));
-                strctMySubject.bShowDialogTrayClear = "1" == sYeUse;
+                sGetValue = Conversions.ToString(Operators.ConcatenateObject("", WebUpdateM.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "ShowDialogTrayClear", "1")));
+                strctMySubject.bShowDialogTrayClear = "1" == sGetValue;
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 // This catches any failure not handled above, such as a registry access error or a
                 // failed conversion. It reports the failure instead of passing it to the caller,
                 // so the caller cannot tell that the load stopped partway.
-                ProjectData.SetProjectError(ex3);
+                ProjectData.SetProjectError(ex);
                 // The message shows the Visual Basic error number and description taken from Err,
                 // which SetProjectError has just filled from this exception.
                 Interaction.MsgBox("(ReadRegistry)エラー：" + Conversions.ToString(Information.Err().Number) + "\r\n" + Information.Err().Description, MsgBoxStyle.OkOnly);
